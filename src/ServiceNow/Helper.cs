@@ -10,9 +10,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
     {
         public static string RestUrlBuilder(FrontOfficeSettings settings, string apiUrl)
         {
-            // Plain concatenation, so an endpoint ending in "/" yields a double slash before
-            // "api".
-            return settings.BaseSettings.FindSetting("ServiceNowEndpoint").Value + apiUrl;
+            return settings.BaseSettings.FindSetting("ServiceNowEndpoint").Value.TrimEnd('/') + apiUrl;
 
         }
 

@@ -144,7 +144,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
             var userFields = request.Fields.OfType<UserField>();
 
             //Initialize Map
-            var incidentMap = new Dictionary<string, string> { { "caller_id", UserProxy.GetUser(settings, request.RequestedFor.Id) } };
+            var incidentMap = new Dictionary<string, string> { { "caller_id", UserProxy.GetUser(new FrontOfficeSettings(request.RequestedFor.Id, true), request.RequestedFor.Id) } };
 
             foreach (var mapping in integrationSection)
             {
