@@ -122,7 +122,6 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
             var request = FindRequest(data, requestId);
             return new RequestV5
             {
-                Id = request.Id,
                 RequestedBy = GetUser(request.RequestedBy),
                 RequestedFor = GetUser(request.RequestedFor),
                 RequestType = new RequestType { Code = request.RequestType },

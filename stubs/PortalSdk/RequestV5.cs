@@ -36,7 +36,6 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi.Request.V5
 
     public class RequestV5
     {
-        public int Id { get; set; }
         public User RequestedBy { get; set; }
         public User RequestedFor { get; set; }
         public RequestType RequestType { get; set; }

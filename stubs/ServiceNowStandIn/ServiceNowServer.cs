@@ -203,8 +203,8 @@ namespace ServiceNowStandIn
             if (prefix != null)
             {
                 var highest = Table(table).Select(r => Value(r, "number")).Where(n => n.StartsWith(prefix))
-                    .Select(n => int.Parse(n.Substring(prefix.Length))).DefaultIfEmpty(10000).Max();
-                record["number"] = prefix + (Math.Max(highest, 10000) + 1).ToString("D7");
+                    .Select(n => int.Parse(n.Substring(prefix.Length))).Concat(new[] { 10000 }).Max();
+                record["number"] = prefix + (highest + 1).ToString("D7");
             }
             record["opened_at"] = record["sys_created_on"] = record["sys_updated_on"] = now;
             record["sys_created_by"] = record["sys_updated_by"] = user;

@@ -55,7 +55,7 @@ namespace AcceleratorServiceNowAdapter.Tests
             Portal.Settings["AcceleratorServiceNowAdapter"][name] = value;
         }
 
-        protected Dictionary<string, string> Add(string table, params string[] fieldsAndValues)
+        protected void Add(string table, params string[] fieldsAndValues)
         {
             if (!Seed.ContainsKey(table))
             {
@@ -67,7 +67,6 @@ namespace AcceleratorServiceNowAdapter.Tests
                 record[fieldsAndValues[i]] = fieldsAndValues[i + 1];
             }
             Seed[table].Add(record);
-            return record;
         }
 
         /// <summary>
