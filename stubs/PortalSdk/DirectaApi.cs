@@ -51,7 +51,7 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
 
         public User GetUser(string userId)
         {
-            return new User { Id = userId, EmailAddress = Load().Users[userId] };
+            return FindUser(Load(), userId);
         }
 
         /// <summary>
@@ -66,13 +66,9 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
             {
                 foreach (var section in own)
                 {
-                    if (!sections.ContainsKey(section.Key))
-                    {
-                        sections[section.Key] = new Dictionary<string, string>();
-                    }
                     foreach (var setting in section.Value)
                     {
-                        sections[section.Key][setting.Key] = setting.Value;
+                        GetOrAdd(sections, section.Key)[setting.Key] = setting.Value;
                     }
                 }
             }
@@ -92,11 +88,7 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
             var data = Load();
             foreach (var setting in newSettings)
             {
-                if (!data.Settings.ContainsKey(setting.SectionName))
-                {
-                    data.Settings[setting.SectionName] = new Dictionary<string, string>();
-                }
-                data.Settings[setting.SectionName][setting.SettingName] = setting.Value;
+                GetOrAdd(data.Settings, setting.SectionName)[setting.SettingName] = setting.Value;
             }
             Save(data);
         }
@@ -104,15 +96,7 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
         public void SetIntegrationSettingValueForUser(string sectionName, string settingName, string userId, string value)
         {
             var data = Load();
-            if (!data.UserSettings.ContainsKey(userId))
-            {
-                data.UserSettings[userId] = new Dictionary<string, Dictionary<string, string>>();
-            }
-            if (!data.UserSettings[userId].ContainsKey(sectionName))
-            {
-                data.UserSettings[userId][sectionName] = new Dictionary<string, string>();
-            }
-            data.UserSettings[userId][sectionName][settingName] = value;
+            GetOrAdd(GetOrAdd(data.UserSettings, userId), sectionName)[settingName] = value;
             Save(data);
         }
 
@@ -122,11 +106,11 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
             var request = FindRequest(data, requestId);
             return new RequestV5
             {
-                RequestedBy = GetUser(request.RequestedBy),
-                RequestedFor = GetUser(request.RequestedFor),
+                RequestedBy = FindUser(data, request.RequestedBy),
+                RequestedFor = FindUser(data, request.RequestedFor),
                 RequestType = new RequestType { Code = request.RequestType },
                 Fields = request.Fields.Select(f => f.FieldType == FieldType.User
-                    ? (Field)new UserField { Code = f.Code, FieldType = f.FieldType, User = GetUser(f.Value) }
+                    ? (Field)new UserField { Code = f.Code, FieldType = f.FieldType, User = FindUser(data, f.Value) }
                     : new SingleValueField { Code = f.Code, FieldType = f.FieldType, Value = f.Value }).ToList()
             };
         }
@@ -146,6 +130,20 @@ namespace Biomni.FrontOffice.Sdk.Services.Dapi
         public string GetAttachmentName(int attachmentId)
         {
             return FindAttachment(attachmentId).Name;
+        }
+
+        private static User FindUser(PortalData data, string userId)
+        {
+            return new User { Id = userId, EmailAddress = data.Users[userId] };
+        }
+
+        private static T GetOrAdd<T>(Dictionary<string, T> dictionary, string key) where T : new()
+        {
+            if (!dictionary.ContainsKey(key))
+            {
+                dictionary[key] = new T();
+            }
+            return dictionary[key];
         }
 
         private static StoredRequest FindRequest(PortalData data, int requestId)
