@@ -1,4 +1,5 @@
 using AcceleratorServiceNowAdapter.BusinessObjects.Services;
+using System;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -26,7 +27,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 PreAuthenticate = true
             };
 
-            var client = new HttpClient(handler);
+            using var client = new HttpClient(handler);
 
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
@@ -45,8 +46,13 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
             // The comment is escaped so quotes or newlines cannot break the hand-built JSON body.
             var response = client.PutAsync(url, new StringContent("{\"comments\":\"" + HttpUtility.JavaScriptStringEncode(comment) + "\"}", UTF8Encoding.UTF8, "application/json"));
 
-            // Blocks on the task; a 404 passes the check without throwing.
+            // Blocks on the task; the check lets a 404 through, so a record that does not exist is
+            // refused here.
             Helper.CheckResponse(response);
+            if (response.Result.StatusCode == HttpStatusCode.NotFound)
+            {
+                throw new ApplicationException(string.Format("Record {0} not found in servicenow", sys_id));
+            }
 
             var content = response.Result.Content.ReadAsStringAsync().Result;
         }
@@ -59,7 +65,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 PreAuthenticate = true
             };
 
-            var client = new HttpClient(handler);
+            using var client = new HttpClient(handler);
 
             // Journal entries for the record, newest first; the ^ joins the query terms in the
             // table API syntax.

@@ -33,7 +33,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
             FrontOfficeSettings settings = new FrontOfficeSettings(userId, true);
             var i = IncidentProxy.GetIncident(settings, sysId);
             Incident incident = null;
-            if (i != null)
+            if (i != null && i.result != null && i.result.Count > 0)
             {
                 var result = i.result[0];
                 incident = new Incident

@@ -48,7 +48,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
 
         public static IncidentResults GetIncidents(FrontOfficeSettings settings, string userSysId, bool isTicketList)
         {
-            var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
+            using var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
 
             var uri = "";
             if (isTicketList)
@@ -79,7 +79,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
 
         public static IncidentResults GetIncident(FrontOfficeSettings settings, string sys_id)
         {
-            var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
+            using var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
             var uri = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/incident?sysparm_limit={0}&sysparm_query=sys_id={1}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by"), 1, sys_id);
             
             var response = client.GetAsync(uri);
@@ -109,7 +109,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 }
             }
 
-            return st + "ORstate=";
+            return st + (states.Length == 0 ? "state=" : "ORstate=");
          }
 
         public class CreateIncidentResult
@@ -125,7 +125,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
 
         public static CreateIncidentResult CreateIncident(FrontOfficeSettings settings, string jsonContent)
         {
-            var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
+            using var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
             var uri = Helper.RestUrlBuilder(settings, "/api/now/v1/table/incident");
 

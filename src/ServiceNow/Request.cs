@@ -65,7 +65,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
             // get request detail
             RequestProxy.RequestResults reqResults = RequestProxy.GetRequest(settings, sysId);
             Request req = null;
-            if (reqResults != null)
+            if (reqResults != null && reqResults.result != null && reqResults.result.Count > 0)
             {
                 var reqResult = reqResults.result[0];
                 //http://docs.servicenow.com/Fuji/Helsinki/ITSM/service-desk/concept/c_IncidentStateValues.html

@@ -48,7 +48,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value),
                 PreAuthenticate = true
             };
-            var client = new HttpClient(handler);
+            using var client = new HttpClient(handler);
             string urlParameters;
             if (isTicketList)
             {
@@ -77,7 +77,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value),
                 PreAuthenticate = true
             };
-            var client = new HttpClient(handler);
+            using var client = new HttpClient(handler);
             string urlParameters = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_limit={0}&sysparm_query=sys_id={1}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), 1, sys_id);
             var response = client.GetAsync(urlParameters);
             Helper.CheckResponse(response);
@@ -101,7 +101,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                     q += string.Format("ORstate={0}^", states[i]);
                 }
             }
-            return q + "ORstate=";
+            return q + (states.Length == 0 ? "state=" : "ORstate=");
         }
     }
 }

@@ -30,7 +30,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 if (!string.IsNullOrEmpty(settings.UserSysId))
                     return settings.UserSysId;
 
-                var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
+                using var client = new HttpClient(new HttpClientHandler { Credentials = new NetworkCredential(settings.BaseSettings.FindSetting("ServiceNowUserId").Value, settings.BaseSettings.FindSetting("ServiceNowPassword").Value), PreAuthenticate = true });
 
                 var uri = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sys_user?sysparm_limit=10&sysparm_query=user_name={0}&sysparm_fields=sys_id"), (settings.UseEmailAsId == true ? settings.LoggedInUserEmail: userId));
 

@@ -28,6 +28,7 @@ namespace AcceleratorServiceNowAdapter.Tests
             Start();
 
             var incident = Incident.GetIncident(User, "sys-INC0000001");
+            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("INC0000001", incident.Id);
             Assert.Equal("1", incident.Status);
@@ -38,6 +39,7 @@ namespace AcceleratorServiceNowAdapter.Tests
             Assert.Equal(ListView.RecordType.incident, incident.RecordType);
             Assert.Equal(new[] { "second", "first" }, incident.Comments.Select(c => c.CommentText));
             Assert.Equal(new[] { User, "agent" }, incident.Comments.Select(c => c.CommentBy));
+            Assert.Null(Incident.GetIncident(User, "sys-missing"));
         }
 
         [Fact]
@@ -46,6 +48,7 @@ namespace AcceleratorServiceNowAdapter.Tests
             Start();
 
             var request = Request.GetRequest(User, "sys-REQ0000001");
+            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("REQ0000001", request.Id);
             Assert.Equal("2", request.Status);
@@ -53,6 +56,7 @@ namespace AcceleratorServiceNowAdapter.Tests
             Assert.Equal(ListView.RecordType.request, request.RecordType);
             Assert.Equal(new[] { "second", "first" }, request.Comments.Select(c => c.CommentText));
             Assert.Equal(new[] { User, "agent" }, request.Comments.Select(c => c.CommentBy));
+            Assert.Null(Request.GetRequest(User, "sys-missing"));
         }
     }
 }
