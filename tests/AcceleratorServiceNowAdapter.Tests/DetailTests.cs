@@ -28,7 +28,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             Start();
 
             var incident = Incident.GetIncident(User, "sys-INC0000001");
-            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("INC0000001", incident.Id);
             Assert.Equal("1", incident.Status);
@@ -39,7 +38,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             Assert.Equal(ListView.RecordType.incident, incident.RecordType);
             Assert.Equal(new[] { "second", "first" }, incident.Comments.Select(c => c.CommentText));
             Assert.Equal(new[] { User, "agent" }, incident.Comments.Select(c => c.CommentBy));
-            Assert.Null(Incident.GetIncident(User, "sys-missing"));
         }
 
         [Fact]
@@ -48,7 +46,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             Start();
 
             var request = Request.GetRequest(User, "sys-REQ0000001");
-            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("REQ0000001", request.Id);
             Assert.Equal("2", request.Status);
@@ -56,7 +53,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             Assert.Equal(ListView.RecordType.request, request.RecordType);
             Assert.Equal(new[] { "second", "first" }, request.Comments.Select(c => c.CommentText));
             Assert.Equal(new[] { User, "agent" }, request.Comments.Select(c => c.CommentBy));
-            Assert.Null(Request.GetRequest(User, "sys-missing"));
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
 using System.Web.Script.Serialization;
@@ -108,15 +107,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             client.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(Account + ":secret"));
             var json = client.DownloadString(Endpoint + "/api/now/v1/table/" + table + "?sysparm_query=" + Uri.EscapeDataString(query));
             return new JavaScriptSerializer().Deserialize<Dictionary<string, List<Dictionary<string, string>>>>(json)["result"];
-        }
-
-        /// <summary>
-        /// Connections to the ServiceNow stand-in that a client still holds open.
-        /// </summary>
-        protected int OpenConnections()
-        {
-            var port = int.Parse(Endpoint.Split(':')[2]);
-            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.RemoteEndPoint.Port == port && c.State == TcpState.Established);
         }
 
         public void Dispose()

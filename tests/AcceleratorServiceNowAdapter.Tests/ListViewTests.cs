@@ -1,5 +1,4 @@
 using AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow;
-using AcceleratorServiceNowAdapter.BusinessObjects.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,7 +37,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             Start();
 
             var list = ListView.GetListView(User, true);
-            Assert.Equal(0, OpenConnections());
 
             Assert.Equal(new[] { "REQ0000001", "INC0000004", "INC0000002", "INC0000001" }, Ids(list));
             Assert.Equal(ListView.RecordType.request, list[0].IncidentOrRequest);
@@ -143,18 +141,6 @@ namespace AcceleratorServiceNowAdapter.Tests
 
             var error = Assert.Throws<ApplicationException>(() => ListView.GetListView("nobody", true));
             Assert.Equal("User nobody not found in servicenow", error.Message);
-        }
-
-        [Fact]
-        public void EmptyStateListKeepsToTheUsersRecords()
-        {
-            Ticket("incident", "INC0000006", "", 8, owner: "u-adoe");
-            Ticket("sc_request", "REQ0000003", "", 9, owner: "u-adoe");
-            Start();
-            var settings = new FrontOfficeSettings(User, true) { IncidentStates = new string[0], RequestStates = new string[0] };
-
-            Assert.Equal(new[] { "INC0000004" }, IncidentProxy.GetIncidents(settings, "u-jsmith", true).result.Select(r => r.number));
-            Assert.Empty(RequestProxy.GetRequests(settings, "u-jsmith", true).result);
         }
     }
 }

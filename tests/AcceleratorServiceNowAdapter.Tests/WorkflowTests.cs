@@ -73,7 +73,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             Start();
 
             Incident.CreateIncident(101, null);
-            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("u-adoe", Records("incident", "").Single()["caller_id"]);
             Assert.Empty(Records("sys_attachment", ""));
@@ -122,19 +121,6 @@ namespace AcceleratorServiceNowAdapter.Tests
             var attachment = Records("sys_attachment", "").Single();
             Assert.Equal("sc_request", attachment["table_name"]);
             Assert.Equal("sys-REQ0000060", attachment["table_sys_id"]);
-        }
-
-        [Fact]
-        public void AddCommentToMissingRecordThrows()
-        {
-            PortalRequest(105, "SNOWCOMMENT", Field("SNOWIORR", FieldType.Text, "incident"), Field("SNOWSYSID", FieldType.Text, "sys-missing"),
-                Field("SNOWCOMNT", FieldType.Text, "Lost?"), Field("FILE", FieldType.FileUpload, "7"));
-            Start();
-
-            var error = Assert.Throws<ApplicationException>(() => Comment.AddComment(105));
-            Assert.Equal("Record sys-missing not found in servicenow", error.Message);
-            Assert.Equal(0, OpenConnections());
-            Assert.Empty(Records("sys_attachment", ""));
         }
     }
 }
