@@ -7,7 +7,7 @@ using System.Text;
 using System.Runtime.Serialization.Json;
 using System.IO;
 using System.Web;
-using tl = System.Collections.Generic;
+using System.Collections.Generic;
 
 namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
 {
@@ -98,7 +98,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
 
         public class ActivityRecordResults
         {
-            public tl.List<ActivityRecordResult> result { get; set; }
+            public List<ActivityRecordResult> result { get; set; }
         }
     }
 }
