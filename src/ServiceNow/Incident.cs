@@ -29,7 +29,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
         public ListView.RecordType RecordType { get; set; }
         public static Incident GetIncident(string userId, string sysId)
         {
-            var api = Dapi.Get();
+            Dapi.Get();
             FrontOfficeSettings settings = new FrontOfficeSettings(userId, true);
             var i = IncidentProxy.GetIncident(settings, sysId);
             Incident incident = null;
@@ -55,7 +55,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 if (result.short_description.Length > 0)
                     incident.TruncatedDescription = Helper.GetDescription(result.short_description, 50);
                 else
-                    incident.TruncatedDescription = Helper.GetDescription(result.description, 50); ;
+                    incident.TruncatedDescription = Helper.GetDescription(result.description, 50);
                 var r = ActivityRecordProxy.GetActivityRecords(settings, sysId);
                 if (r.result != null)
                     incident.Comments = r.result.Select(record => new Comment
@@ -70,7 +70,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
 
         public static List<Incident> IncidentList(string userId, bool isTicketList, string filter = "")
         {
-            var api = Dapi.Get();
+            Dapi.Get();
             FrontOfficeSettings settings = new FrontOfficeSettings(userId, true);
             var incidents = new List<Incident>();
 

@@ -21,7 +21,7 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
         }
         public static List<ListView> GetListView(string userId, bool isTicketList, string filter = "")
         {
-            var api = Dapi.Get();
+            Dapi.Get();
             FrontOfficeSettings settings = new FrontOfficeSettings(userId, true);
             var list = new List<ListView>();
             if (filter == "" || filter == "O" || filter == "C" || filter == "OI" || filter == "CI")
