@@ -31,11 +31,11 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
         {
             Dapi.Get();
             FrontOfficeSettings settings = new FrontOfficeSettings(userId, true);
-            var i = IncidentProxy.GetIncident(settings, sysId);
+            var incidentResults = IncidentProxy.GetIncident(settings, sysId);
             Incident incident = null;
-            if (i != null && i.result != null && i.result.Count > 0)
+            if (incidentResults != null && incidentResults.result != null && incidentResults.result.Count > 0)
             {
-                var result = i.result[0];
+                var result = incidentResults.result[0];
                 incident = new Incident
                 {
                     Id = result.number,
@@ -56,9 +56,9 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                     incident.TruncatedDescription = Helper.GetDescription(result.short_description, 50);
                 else
                     incident.TruncatedDescription = Helper.GetDescription(result.description, 50);
-                var r = ActivityRecordProxy.GetActivityRecords(settings, sysId);
-                if (r.result != null)
-                    incident.Comments = r.result.Select(record => new Comment
+                var activityRecords = ActivityRecordProxy.GetActivityRecords(settings, sysId);
+                if (activityRecords.result != null)
+                    incident.Comments = activityRecords.result.Select(record => new Comment
                     {
                         CommentBy = record.sys_created_by == settings.BaseSettings.FindSetting("ServiceNowUserId").Value ? userId : record.sys_created_by,
                         CommentDate = DateTime.Parse(record.sys_created_on),
@@ -74,13 +74,13 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
             FrontOfficeSettings settings = new FrontOfficeSettings(userId, true);
             var incidents = new List<Incident>();
 
-            var cmdbSysId = UserProxy.GetUser(settings, userId);
+            var userSysId = UserProxy.GetUser(settings, userId);
 
-            var i = IncidentProxy.GetIncidents(settings, cmdbSysId, isTicketList);
-            if (i.result != null)
+            var incidentResults = IncidentProxy.GetIncidents(settings, userSysId, isTicketList);
+            if (incidentResults.result != null)
             {
                 //Mapping
-                foreach (var result in i.result)
+                foreach (var result in incidentResults.result)
                 {
                     var incident = new Incident
                     {

@@ -100,12 +100,12 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 ActivityRecordProxy.ActivityRecordResults activityRecords = ActivityRecordProxy.GetActivityRecords(settings, sysId);
                 if (activityRecords.result != null)
                 {
-                    req.Comments = activityRecords.result.Select(i =>
+                    req.Comments = activityRecords.result.Select(record =>
                                             new Comment
                                             {
-                                                CommentBy = (i.sys_created_by == settings.BaseSettings.FindSetting("ServiceNowUserId").Value ? userId : i.sys_created_by),
-                                                CommentDate = DateTime.Parse(i.sys_created_on),
-                                                CommentText = i.value
+                                                CommentBy = (record.sys_created_by == settings.BaseSettings.FindSetting("ServiceNowUserId").Value ? userId : record.sys_created_by),
+                                                CommentDate = DateTime.Parse(record.sys_created_on),
+                                                CommentText = record.value
                                             }).ToList();
                 }
 
@@ -122,9 +122,9 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
             // setup output
             List<Request> reqs = new List<Request>();
 
-            var uid = UserProxy.GetUser(settings, userId);
+            var userSysId = UserProxy.GetUser(settings, userId);
             // get request list results
-            RequestProxy.RequestResults reqResults = RequestProxy.GetRequests(settings, uid, isTicketList);
+            RequestProxy.RequestResults reqResults = RequestProxy.GetRequests(settings, userSysId, isTicketList);
 
             if (reqResults.result != null)
             {

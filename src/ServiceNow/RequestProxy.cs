@@ -49,20 +49,20 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 PreAuthenticate = true
             };
             using var client = new HttpClient(handler);
-            string urlParameters;
+            string url;
             if (isTicketList)
             {
-                urlParameters = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_query=requested_for={0}^{1}^ORDERBYDESCnumber&sysparm_limit={2}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), userSysId, buildStateQuery(settings.RequestStates), 6);
+                url = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_query=requested_for={0}^{1}^ORDERBYDESCnumber&sysparm_limit={2}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), userSysId, buildStateQuery(settings.RequestStates), 6);
             }
             else if (settings.ApplyStatesToDetailPanel)
             {
-                urlParameters = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_query=requested_for={0}^{1}^ORDERBYDESCnumber&sysparm_limit={2}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), userSysId, buildStateQuery(settings.RequestStates), 50);
+                url = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_query=requested_for={0}^{1}^ORDERBYDESCnumber&sysparm_limit={2}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), userSysId, buildStateQuery(settings.RequestStates), 50);
             }
             else
             {
-                urlParameters = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_query=requested_for={0}^ORDERBYDESCnumber&sysparm_limit={1}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), userSysId, 50);
+                url = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_query=requested_for={0}^ORDERBYDESCnumber&sysparm_limit={1}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), userSysId, 50);
             }
-            var response = client.GetAsync(urlParameters);
+            var response = client.GetAsync(url);
             Helper.CheckResponse(response);
             var responseString = response.Result.Content.ReadAsStringAsync().Result;
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(RequestResults));
@@ -78,8 +78,8 @@ namespace AcceleratorServiceNowAdapter.BusinessObjects.ServiceNow
                 PreAuthenticate = true
             };
             using var client = new HttpClient(handler);
-            string urlParameters = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_limit={0}&sysparm_query=sys_id={1}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), 1, sys_id);
-            var response = client.GetAsync(urlParameters);
+            string url = string.Format(Helper.RestUrlBuilder(settings, "/api/now/v1/table/sc_request?sysparm_limit={0}&sysparm_query=sys_id={1}&sysparm_fields=number,sys_id,priority,description,short_description,state,opened_at,closed_at,due_date,sys_updated_on,sys_updated_by,request_state"), 1, sys_id);
+            var response = client.GetAsync(url);
             Helper.CheckResponse(response);
             var responseString = response.Result.Content.ReadAsStringAsync().Result;
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(RequestResults));
