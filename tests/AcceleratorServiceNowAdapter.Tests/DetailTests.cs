@@ -6,7 +6,7 @@ using Xunit;
 namespace AcceleratorServiceNowAdapter.Tests
 {
     /// <summary>
-    /// Jobs 3 and 4: an incident's and a request's detail with its comments.
+    /// An incident's and a request's detail with its comments.
     /// </summary>
     public class DetailTests : Harness
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace AcceleratorServiceNowAdapter.Tests
 {
     /// <summary>
-    /// Jobs 1 and 2: the ticket list and the detail panel.
+    /// The ticket list and the detail panel.
     /// </summary>
     public class ListViewTests : Harness
     {

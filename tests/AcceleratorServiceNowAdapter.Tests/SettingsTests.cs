@@ -6,7 +6,7 @@ using Xunit;
 namespace AcceleratorServiceNowAdapter.Tests
 {
     /// <summary>
-    /// Job 7: the user's settings from a security token, as the web layer loads them.
+    /// The user's settings from a security token, as the web layer loads them.
     /// </summary>
     public class SettingsTests : Harness
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace AcceleratorServiceNowAdapter.Tests
 {
     /// <summary>
-    /// Jobs 5 and 6: creating an incident and adding a comment from a portal request.
+    /// Creating an incident and adding a comment from a portal request.
     /// </summary>
     public class WorkflowTests : Harness
     {
